@@ -22,9 +22,8 @@ namespace TextImporter
             // 元となる txtファイルの読み込み
             //--------------------------
             FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
-            // Uses the reader's default encoding. Neither the reader nor the stream is closed
-            // here, so the file handle stays open after Import returns.
-            StreamReader sr = new StreamReader(fs);
+            // Uses the reader's default encoding.
+            using StreamReader sr = new StreamReader(fs);
             // 文字列変数に格納
             string text = "";
             while (!sr.EndOfStream) text += sr.ReadLine();
